@@ -20,7 +20,6 @@ namespace JYCommon
         public string broadcaseip;
 
         public bool IsMask=false;
-        public CEquipModel cdefaultmodel =new CEquipModel();
 
         public AsyncUdpSever()
         {
@@ -63,6 +62,7 @@ namespace JYCommon
                 //创建UdpServer 端的终结点，它的参数是 本机IP 和本机端口号
                 IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(ip), listenPort);//使用指定的端口号和ip地址 初始化 endpoint实例
                 UdpServer = new UdpClient(endPoint);//创建UDPClient实例,使用 默认的端口方式,参数是终结点endpoint
+                UdpServer.EnableBroadcast = true;   //the subnet broadcast of 广播模式一 needs it too
                 m_maxNumberAcceptedClients = new Semaphore(1, 100); //初始时最多1个可用,最多允许100个客户端同时连接  
                 UdpServerThread = new System.Threading.Thread(new System.Threading.ThreadStart(ReceiveMsg));
                 UdpServerThread.IsBackground = true;
@@ -97,6 +97,7 @@ namespace JYCommon
                 //创建UdpServer 端的终结点，它的参数是 本机IP 和本机端口号
                 IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(ip), listenPort);//使用指定的端口号和ip地址 初始化 endpoint实例
                 UdpServer = new UdpClient(endPoint);//创建UDPClient实例,使用 默认的端口方式,参数是终结点endpoint
+                UdpServer.EnableBroadcast = true;   //the subnet broadcast of 广播模式一 needs it too
                 m_maxNumberAcceptedClients = new Semaphore(1, 100); //初始时最多1个可用,最多允许100个客户端同时连接  
             }
             catch (Exception ee)
@@ -254,7 +255,7 @@ namespace JYCommon
         {
             if (equipid == "ALL")
             {
-                byte[] b = CEquipProtocol.CEquiprotocol(cdefaultmodel);
+                byte[] b = CEquipProtocol.CEquiprotocol(CEquipInfos.cdefaultmodel);
                 if (IsMask == false)
                 {
                     SendInfo("255.255.255.255", 864, b);
@@ -313,6 +314,10 @@ namespace JYCommon
         }
         public void ReadParam(string equipid)
         {
+            if (equipid == null)
+            {
+                return;
+            }
             if (CEquipInfos.DicUdpClientInfo.ContainsKey(equipid))
             {
                 UdpClientInfo info = CEquipInfos.DicUdpClientInfo[equipid];

@@ -27,7 +27,7 @@ namespace JYMethord
             catch (Exception ee)
             { }
         }
-        static string despass = "System32";
+        internal static string despass = "System32";
         public static void setInfo()
         {
             try
