@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using JYCommon;
 using JYModel;
 using System;
@@ -662,10 +661,10 @@ namespace JYNetConfig
                                     SysRun.AddOprParam("RParam", null);
                                     ShowDebugInfo("开始读取参数");
                                     break;
-                                case "wifiwrite":
+                                case "WriteWiFi":
                                     MessageBox.Show("请选择设备");
                                     break;
-                                case "wifiread":
+                                case "ReadWiFi":
                                     MessageBox.Show("请选择设备");
                                     break;
                                 default:

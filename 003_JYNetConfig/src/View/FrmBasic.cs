@@ -106,7 +106,7 @@ namespace JYNetConfig.View
         {
             try
             {
-                int sel = SysRun.SelEquip;
+                string sel = SysRun.SelEquip;
                 // If the selected device has no entry yet, the form keeps whatever it showed
                 // before.
                 if (CEquipInfos.DicUdpClientInfo.ContainsKey(sel))
@@ -124,7 +124,7 @@ namespace JYNetConfig.View
                         // The modulo keeps the index within the eight entries of cbx10M.
                         cbx10M.SelectedIndex = config.Is10M % 8;
                         txtframetime.Text = config.FrameTime.ToString();
-                        txtSerialframetime.Text = config.FrameTime.ToString();
+                        txtSerialframetime.Text = config.SerialFrameTime.ToString();
                     }
                     if (netconfig != null)
                     {
@@ -184,7 +184,7 @@ namespace JYNetConfig.View
                 model.AutoSndFlag = 0;
                 // Convert.ToByte limits this to 0 to 255. In units of 5 ms, 3 means 15 ms.
                 model.FrameTime = Convert.ToByte(txtframetime.Text.ToString());
-                model.SerialFrameTime = Convert.ToByte(txtframetime.Text.ToString());
+                model.SerialFrameTime = Convert.ToByte(txtSerialframetime.Text.ToString());
 
                 return model;
             }

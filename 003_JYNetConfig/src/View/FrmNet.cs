@@ -378,7 +378,7 @@ namespace JYNetConfig.View
         {
             try
             {
-                int cdevid = SysRun.SelEquip;
+                string cdevid = SysRun.SelEquip;
                 if (CEquipInfos.DicUdpClientInfo.ContainsKey(SysRun.SelEquip))
                 {
                     listsocketmodel = CEquipInfos.DicUdpClientInfo[SysRun.SelEquip].model.SocketModel;
