@@ -39,11 +39,6 @@ namespace JYDHCPService
             this.gateway = IPAddress.TryParse(gateway ?? "", out gw) ? ToUInt(gw) : this.ip;
         }
 
-        public bool IsRunning
-        {
-            get { return server != null; }
-        }
-
         /// <summary>
         /// Listens on port 67 of every address: on Linux a socket bound to one address does not
         /// receive broadcasts.
