@@ -75,6 +75,7 @@ namespace JYNetConfig.Tests
             Assert.Null(server.Deal(reply));
             Assert.Null(server.Deal(Request(7, 0x01)));
             Assert.Null(server.Deal(new byte[100]));
+            Assert.Null(server.Deal(Request(3, 0x01, 54, 4, 192, 168, 1, 9)));
             Assert.Empty(server.Leases);
         }
     }

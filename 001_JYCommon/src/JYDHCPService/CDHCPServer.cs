@@ -21,6 +21,7 @@ namespace JYDHCPService
         private readonly uint mask;
         private readonly uint gateway;
         private UdpClient server;
+        private UdpClient sender;
 
         public CJYDelegateThread.ShowDebugInfoDelegate ShowDebugInfo;
         /// <summary>
@@ -41,18 +42,17 @@ namespace JYDHCPService
 
         /// <summary>
         /// Listens on port 67 of every address: on Linux a socket bound to one address does not
-        /// receive broadcasts.
+        /// receive broadcasts. Replies leave from port 67 of the adapter's own address, so through
+        /// that adapter; that socket also gets the requests sent to the adapter's address.
         /// </summary>
         public void Start()
         {
             try
             {
-                UdpClient client = new UdpClient();
-                client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                client.Client.Bind(new IPEndPoint(IPAddress.Any, 67));
-                client.EnableBroadcast = true;
-                server = client;
-                new Thread(() => Receive(client)) { IsBackground = true }.Start();
+                UdpClient client = server = Open(IPAddress.Any);
+                UdpClient reply = sender = Open(ToIP(ip));
+                new Thread(() => Receive(client, reply)) { IsBackground = true }.Start();
+                new Thread(() => Receive(reply, reply)) { IsBackground = true }.Start();
                 ShowDebugInfo?.Invoke(string.Format("DHCP服务已启动 {0}", ToIP(ip)));
             }
             catch (Exception ee)
@@ -68,11 +68,21 @@ namespace JYDHCPService
             if (client != null)
             {
                 client.Close();
+                sender?.Close();
                 ShowDebugInfo?.Invoke("DHCP服务已停止");
             }
         }
 
-        private void Receive(UdpClient client)
+        private static UdpClient Open(IPAddress address)
+        {
+            UdpClient client = new UdpClient();
+            client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            client.Client.Bind(new IPEndPoint(address, 67));
+            client.EnableBroadcast = true;
+            return client;
+        }
+
+        private void Receive(UdpClient client, UdpClient replyClient)
         {
             try
             {
@@ -82,7 +92,7 @@ namespace JYDHCPService
                     byte[] reply = Deal(client.Receive(ref from));
                     if (reply != null)
                     {
-                        client.Send(reply, reply.Length, new IPEndPoint(IPAddress.Broadcast, 68));
+                        replyClient.Send(reply, reply.Length, new IPEndPoint(IPAddress.Broadcast, 68));
                     }
                 }
             }
@@ -93,7 +103,8 @@ namespace JYDHCPService
         }
 
         /// <summary>
-        /// The reply to one datagram, or null when it is not a DISCOVER or REQUEST.
+        /// The reply to one datagram, or null when it is not a DISCOVER or a REQUEST that names no
+        /// other server.
         /// </summary>
         public byte[] Deal(byte[] request)
         {
@@ -101,9 +112,10 @@ namespace JYDHCPService
             {
                 return null;
             }
-            byte type = Option(request, 53);
+            byte type = Option(request, 53).FirstOrDefault();
+            byte[] chosen = Option(request, 54);
             byte answer = (byte)(type == 1 ? 2 : type == 3 ? 5 : 0);
-            if (answer == 0)
+            if (answer == 0 || type == 3 && chosen.Length > 0 && !chosen.SequenceEqual(ToBytes(ip)))
             {
                 return null;
             }
@@ -146,16 +158,16 @@ namespace JYDHCPService
             throw new InvalidOperationException("DHCP地址池已满");
         }
 
-        private static byte Option(byte[] packet, byte code)
+        private static byte[] Option(byte[] packet, byte code)
         {
             for (int i = 240; i + 2 < packet.Length && packet[i] != 255; i += packet[i] == 0 ? 1 : packet[i + 1] + 2)
             {
                 if (packet[i] == code)
                 {
-                    return packet[i + 2];
+                    return packet.Skip(i + 2).Take(packet[i + 1]).ToArray();
                 }
             }
-            return 0;
+            return new byte[0];
         }
         private static int Put(byte[] packet, int idx, byte code, byte[] value)
         {
