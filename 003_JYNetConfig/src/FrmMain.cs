@@ -495,6 +495,7 @@ namespace JYNetConfig
                 CJYDelegateThread.SerialInfoThread?.Invoke();
                 CJYDelegateThread.PingThread?.Invoke();
                 CJYDelegateThread.MqttInfoThread?.Invoke();
+                CJYDelegateThread.ShowParamWiFiInfoThread?.Invoke();
             }
             catch (Exception)
             {
@@ -734,6 +735,7 @@ namespace JYNetConfig
                     CJYDelegateThread.SerialInfoThread?.Invoke();
                     CJYDelegateThread.PingThread?.Invoke();
                     CJYDelegateThread.MqttInfoThread?.Invoke();
+                    CJYDelegateThread.ShowParamWiFiInfoThread?.Invoke();
                 }
             }
         }

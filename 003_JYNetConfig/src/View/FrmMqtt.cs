@@ -16,9 +16,7 @@ namespace JYNetConfig.View
         private void FrmMqtt_Load(object sender, EventArgs e)
         {
             CJYDelegateThread.MqttInfoThread += new CJYDelegateThread.MqttInfoDelegate(ShowThreadInfo);
-            // Opening the page replaces the selected device's stored model with a fresh one
-            // (CloudCheck 0) before showing it.
-            BtnDefault_Click(null, null);
+            ShowInfo();
         }
 
         private void FrmMqtt_FormClosing(object sender, FormClosingEventArgs e)

@@ -26,7 +26,8 @@ namespace JYNetConfig.View
         #region ShowInfo
         private void ShowThreadInfo()
         {
-            // Raised on the queue's thread when a 0x82 reply of the selected device arrives.
+            // Raised when FrmMain selects or loads a device, and on the queue's thread when a 0x82
+            // reply of the selected device arrives.
             Action action = new Action(ShowInfo);
             if (this.InvokeRequired)
             {
