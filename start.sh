@@ -23,6 +23,7 @@ exec unshare -n sh -eu -c '
   " &
   modules=$!
   echo "stand-in modules: pid $modules (nsenter -t $modules -n ... enters their side)"
+  while [ "$(readlink /proc/$modules/ns/net)" = "$(readlink /proc/$$/ns/net)" ]; do sleep 0.1; done
   ip link set eth1 netns $modules
   sleep 1
   status=0
