@@ -85,6 +85,7 @@ namespace JYCommon
                     UdpServer.Close();
                 
                 }
+                m_maxNumberAcceptedClients?.Close();
                 UdpServer = new UdpClient(new IPEndPoint(IPAddress.Parse(ip), 227));
                 UdpServer.JoinMulticastGroup(IPAddress.Parse("227.227.227.227"), IPAddress.Parse(ip));
                 m_maxNumberAcceptedClients = new Semaphore(1, 1000);
@@ -139,7 +140,7 @@ namespace JYCommon
                     
                     string ipport = ipoint.ToString();
                     Console.WriteLine(ipoint.ToString());
-                        if (!ipport.Contains(ip))
+                        if (ipoint.Address.ToString() != ip)
                         {
                             if (!CEquipInfos.DicUdpClientInfo.ContainsKey(ipport))
                             {
@@ -210,7 +211,9 @@ namespace JYCommon
         {
             if (UdpServer==null)
             {
-                this.Init(this.ip,this.broadcaseip);
+                // A running receive thread binds the socket again itself (InitUDP).
+                if (UdpServerThread == null || !UdpServerThread.IsAlive)
+                    this.Init(this.ip,this.broadcaseip);
                 return;
             }
             Receive();       

@@ -222,7 +222,9 @@ namespace JYCommon
         {
             if (UdpServer==null)
             {
-                this.Init(this.ip,this.broadcaseip);
+                // A running receive thread binds the socket again itself (InitUDP).
+                if (UdpServerThread == null || !UdpServerThread.IsAlive)
+                    this.Init(this.ip,this.broadcaseip);
                 return;
             }
             Receive();

@@ -5,7 +5,7 @@ namespace JYCommon
     public static class CUpdateVer
     {
         public static string NowVer = "0205_20210904";
-        public static string UpdateURI = "http://update.example/app/netconfig.xml";
+        public static string UpdateURI = "https://update.example/app/netconfig.xml";
         
         public static string DownLoadURI = "";
         public static string NewInfo = "";

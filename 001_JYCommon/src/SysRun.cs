@@ -1,6 +1,7 @@
 using System;
 using JYModel;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 
@@ -19,7 +20,7 @@ namespace JYCommon
         /// <summary>
         /// Commands queued here run one at a time, in order, on the EquipTiming thread.
         /// </summary>
-        public static Queue<COprParam> qOprParam = new Queue<COprParam>();
+        public static ConcurrentQueue<COprParam> qOprParam = new ConcurrentQueue<COprParam>();
         public static bool searchmode = true; //广播模式或直连模式
 
         /// <summary>
@@ -211,9 +212,9 @@ namespace JYCommon
             {
                 //延时100ms
                 Thread.Sleep(100);
-                while (qOprParam.Count != 0)
+                while (qOprParam.TryDequeue(out COprParam code))
                 {
-                    SysRun.DealOprCodeQueue(qOprParam.Dequeue());
+                    SysRun.DealOprCodeQueue(code);
                 }
                 //处理服务器接口驱动方法
 

@@ -6,6 +6,7 @@ using System.IO;
 using Newtonsoft.Json;
 using JYMethord;
 using System.Text;
+using System.Runtime.CompilerServices;
 
 namespace JYCommon
 {
@@ -39,8 +40,11 @@ namespace JYCommon
         public DateTime LastRcvTime = DateTime.Now;
         /// <summary>
         /// Appends the incoming bytes and then takes out as many complete frames as the buffer
-        /// holds. A null or empty input does nothing, not even a parse.
+        /// holds. A null or empty input, as the servers' driver step passes every 100 ms, only
+        /// parses what is buffered, so a broken header is dropped once it has gone stale. The
+        /// receive and the driver threads take turns.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void dealRcv(byte[] info,int offset,int count)
         {
             if (info != null && count > 0)
@@ -50,7 +54,7 @@ namespace JYCommon
                     buff = new DynamicBufferManager(BufferSize);
                 buff.WriteBuffer(info, offset, count);
             }
-            else
+            else if (buff == null)
                 return;
             // A frame needs at least 6 bytes. A smaller remainder waits for more data.
             while (buff.DataCount > 5)

@@ -31,9 +31,8 @@ namespace JYModel
             {
                 return 0;
             }
-            // Checks for 76 bytes, one more than the 75 read, so a buffer of exactly index+75 is
-            // rejected.
-            if (info.Length < index + 76)
+            // The block is 75 bytes, so a buffer that ends with it is read.
+            if (info.Length < index + 75)
             {
                 return 0;
             }

@@ -119,8 +119,7 @@ namespace JYModel
                 return 0;
             }
             int out_index = 0;
-            // Return value is discarded, so this always returns 0 even after a successful read.
-            wifimodel.Update(info, index + out_index);
+            out_index += wifimodel.Update(info, index + out_index);
 
             return out_index;
         }

@@ -229,7 +229,7 @@ namespace JYNetConfig
                         time = 3;
                         break;
                     case "warn":
-                        infoicon = "\uF006a";
+                        infoicon = "\uF06A";
                         color = eDesktopAlertColor.Yellow;
                         time = 5;
                         break;
@@ -275,7 +275,7 @@ namespace JYNetConfig
             {
                 this.Invoke(new EventHandler((object e, EventArgs u) =>
                 {
-                    txtDebug.Text = DateTime.Now.ToLocalTime().ToString() + "\r\n" + info;
+                    txtDebug.AppendText("\r\n" + DateTime.Now.ToLocalTime().ToString() + "\r\n" + info);
                 }));
                 return;
             }
@@ -574,22 +574,41 @@ namespace JYNetConfig
             try
             {
                 // The settings come from the quick page or from the three detail pages, depending
-                // on isSimple. MQTT and Wi-Fi always come from their own pages.
+                // on isSimple. MQTT and Wi-Fi always come from their own pages. A page whose text
+                // does not parse throws; that stops only the write that sends its part, with the
+                // message below.
                 CEquipModel tmodel = new CEquipModel();
-                if (isSimple)
+                try
                 {
-                    tmodel = fSimple.UIGetModel();
-                }
-                else {
+                    if (isSimple)
+                    {
+                        tmodel = fSimple.UIGetModel();
+                    }
+                    else {
                    
-                    tmodel.BasicConfig = frmBasic.UIGetBasicConfigModel();
-                    tmodel.BasicNetConfig = frmBasic.UIGetBasicNetConfig();
-                    tmodel.SocketModel = frmNet.UIGetSocketConfigModel();
-                    tmodel.SerialConfig = frmSerial.UIGetSerialConfigModel();
+                        tmodel.BasicConfig = frmBasic.UIGetBasicConfigModel();
+                        tmodel.BasicNetConfig = frmBasic.UIGetBasicNetConfig();
+                        tmodel.SocketModel = frmNet.UIGetSocketConfigModel();
+                        tmodel.SerialConfig = frmSerial.UIGetSerialConfigModel();
+                    }
                 }
-                tmodel.MqttConfig = fmqtt.UIGetModel();
-
-                tmodel.wifimodel = fwifi.UIGetModel();
+                catch (Exception) when (param != "write")
+                {
+                }
+                try
+                {
+                    tmodel.MqttConfig = fmqtt.UIGetModel();
+                }
+                catch (Exception) when (param != "WriteMqtt")
+                {
+                }
+                try
+                {
+                    tmodel.wifimodel = fwifi.UIGetModel();
+                }
+                catch (Exception) when (param != "WriteWiFi")
+                {
+                }
 
                 bool hassel = false;
 
@@ -646,7 +665,9 @@ namespace JYNetConfig
                         {
                             hassel = true;
                             // All six MAC bytes are set to 255 before the model becomes the
-                            // default used for the all-devices write.
+                            // default used for the all-devices write. A copy is changed, since
+                            // the checked devices above hold tmodel itself.
+                            tmodel = CEquipModel.Copy(tmodel);
                             for (int i = 0; i < 6; i++)
                             {
                                 tmodel.BasicNetConfig.mac[i] = (byte)255;
@@ -663,9 +684,11 @@ namespace JYNetConfig
                                     ShowDebugInfo("开始读取参数");
                                     break;
                                 case "WriteWiFi":
+                                case "WriteMqtt":
                                     MessageBox.Show("请选择设备");
                                     break;
                                 case "ReadWiFi":
+                                case "ReadMqtt":
                                     MessageBox.Show("请选择设备");
                                     break;
                                 default:
@@ -683,8 +706,9 @@ namespace JYNetConfig
                     MessageBox.Show("请双击选择操作的设备");
                 }
             }
-            catch (Exception)
+            catch (Exception er)
             {
+                MessageBox.Show("参数错误，未执行：" + er.Message);
             }
         }
 
@@ -916,9 +940,11 @@ namespace JYNetConfig
         {
             try
             {
-                Ping ping = new Ping();
-                PingReply pr = ping.Send(strIP, 1000);
-                return true;
+                using (Ping ping = new Ping())
+                {
+                    PingReply pr = ping.Send(strIP, 1000);
+                    return pr.Status == IPStatus.Success;
+                }
             }
             catch
             {

@@ -9,14 +9,14 @@ using System.Threading;
 namespace JYNetConfig.Tests
 {
     /// <summary>
-    /// A module played by the test: it takes frames sent to 127.0.0.2 on 864 and 227, to the
+    /// A module played by the test: it takes frames sent to 127.0.0.12 on 864 and 227, to the
     /// broadcasts 255.255.255.255 and 127.255.255.255 on 864 and to the group
-    /// 227.227.227.227:227, and answers from 127.0.0.2. Each frame is kept with the address it
-    /// came in on.
+    /// 227.227.227.227:227, and answers from 127.0.0.12, an address that begins with the servers'
+    /// 127.0.0.1. Each frame is kept with the address it came in on.
     /// </summary>
     public sealed class FakeModule : IDisposable
     {
-        public const string Ip = "127.0.0.2";
+        public const string Ip = "127.0.0.12";
         public readonly BlockingCollection<Tuple<string, byte[]>> Received = new BlockingCollection<Tuple<string, byte[]>>();
         public Func<byte[], byte[]> Reply = frame => null;
         private readonly List<UdpClient> clients = new List<UdpClient>();

@@ -58,13 +58,23 @@ namespace JYNetConfig.Tests
                 info.dealRcv(first, 0, first.Length);
                 Assert.Equal("", info.UNID);
                 info.dealRcv(frame, 100, frame.Length - 100);
+                Assert.Equal(1, reads);
+                Assert.Equal(0, info.buff.DataCount);
+
+                // A header promising 1000 bytes that never come goes stale; the servers' driver
+                // step (a null input every 100 ms) drops it, and the next reply is read.
+                byte[] broken = { 0x01, 0x03, 0xE8, 0x81, 0, 0, 0, 0 };
+                info.dealRcv(broken, 0, broken.Length);
+                Thread.Sleep(1100);
+                info.dealRcv(null, 0, 0);
+                info.dealRcv(frame, 0, frame.Length);
             }
             finally
             {
                 CJYDelegateThread.ShowDebugThread = null;
             }
             Assert.Equal("AB0042", info.UNID);
-            Assert.Equal(1, reads);
+            Assert.Equal(2, reads);
             Assert.Equal(0, info.buff.DataCount);
         }
 

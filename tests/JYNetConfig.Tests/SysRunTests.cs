@@ -13,7 +13,7 @@ namespace JYNetConfig.Tests
 {
     /// <summary>
     /// The jobs as the program runs them: commands on SysRun's queue, the two servers bound to
-    /// 127.0.0.1, and a module played by FakeModule on 127.0.0.2.
+    /// 127.0.0.1, and a module played by FakeModule on 127.0.0.12.
     /// </summary>
     public class SysRunTests : IDisposable
     {

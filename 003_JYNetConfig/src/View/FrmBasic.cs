@@ -165,6 +165,7 @@ namespace JYNetConfig.View
             }
             catch (Exception ex)
             {
+                ShowDebugInfo?.Invoke(ex.Message);
             }
         }
         public CBasicConfigModel UIGetBasicConfigModel()
@@ -176,8 +177,7 @@ namespace JYNetConfig.View
                 model.HVER = txtproducttype.Text.ToString();
                 model.SVER = txtver.Text.ToString();
                 model.name = txtName.Text.ToString();
-                // Device address must parse as 0 to 65535. Otherwise the catch returns a default
-                // model.
+                // Device address must parse as 0 to 65535. Otherwise the catch throws to the caller.
                 model.addr = Convert.ToUInt16(txtAddr.Text.ToString());
                 model.Is10M = (byte)cbx10M.SelectedIndex;
                 // This page always sends 0 for AutoSndFlag.
@@ -190,9 +190,8 @@ namespace JYNetConfig.View
             }
             catch (Exception ex)
             {
-
+                throw new FormatException("基本配置信息：" + ex.Message, ex);
             }
-            return new CBasicConfigModel();
         }
 
         public CBasicNetConfigModel UIGetBasicNetConfig()
@@ -210,7 +209,7 @@ namespace JYNetConfig.View
                 model.sn = CHex.stringtoip(txtsn.Text);
                 model.gw = CHex.stringtoip(txtgw.Text);
                 // An index of -1 (no selection) throws here. Like a Convert failure, it drops to
-                // the catch and a default model is returned.
+                // the catch, which throws to the caller.
                 model.rxbuff[0] = powarray[(int)cbxNetRx1.SelectedIndex];
                 model.rxbuff[1] = powarray[(int)cbxNetRx2.SelectedIndex];
                 model.rxbuff[2] = powarray[(int)cbxNetRx3.SelectedIndex];
@@ -239,8 +238,8 @@ namespace JYNetConfig.View
             }
             catch (Exception ex)
             {
+                throw new FormatException("基本配置信息：" + ex.Message, ex);
             }
-            return new CBasicNetConfigModel();
         }
         private void btnMore_Click(object sender, EventArgs e)
         {

@@ -134,8 +134,8 @@ namespace JYNetConfig.View
                 // thing that tells them apart.
                 model.enable = cbxWorkmode.SelectedIndex;
                 model.svrname = txtremoteip.Text;
-                // An empty, non-numeric or out-of-range port throws here; the catch then returns a
-                // blank CMqttModel, dropping every other field typed in.
+                // An empty, non-numeric or out-of-range port throws here, and the catch throws to the
+                // caller.
                 model.svrport = Convert.ToInt32(txtremoteport.Text);
                 model.cliendID = txtcliendID.Text;
                 model.user = txtUser.Text;
@@ -146,9 +146,10 @@ namespace JYNetConfig.View
                 model.publishtopic = txtpublish.Text;
                 return model;
             }
-            catch (Exception)
-            { }
-            return new CMqttModel();
+            catch (Exception ex)
+            {
+                throw new FormatException("Mqtt配置：" + ex.Message, ex);
+            }
         }
 
         #region 上下行

@@ -13,6 +13,10 @@ namespace JYNetConfig.View
     {
         public CDebugInfo.ShowDebugInfoDelegate ShowDebugInfo = null;
         public List<CSocketConfigModel> listsocketmodel=CEquipInfos.cdefaultmodel.SocketModel;
+        /// <summary>
+        /// Set when btnUpdate_Click could not parse the editor, so btnWrite_Click writes nothing.
+        /// </summary>
+        private bool updateFailed = false;
         public FrmNet()
         {
             InitializeComponent();
@@ -217,7 +221,7 @@ namespace JYNetConfig.View
         
         /// <summary>
         /// Convert.ToUInt16 throws on empty, non-numeric or over-65535 text. The catch then stores
-        /// nothing and leaves the table unchanged.
+        /// nothing, leaves the table unchanged and says so.
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
@@ -242,9 +246,10 @@ namespace JYNetConfig.View
                 ShowDataTable(cbxChannel.SelectedIndex, model);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                updateFailed = true;
+                MessageBox.Show("参数错误，未更新：" + ex.Message);
             }  
         }
 
@@ -272,9 +277,10 @@ namespace JYNetConfig.View
                 ShowDataTable(cbxChannel.SelectedIndex, model);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("参数错误，未复制：" + ex.Message);
+                return;
             }
 
             int id = cbxChannel.SelectedIndex;
@@ -327,8 +333,8 @@ namespace JYNetConfig.View
                     dgvmain.Rows[dev].Cells["colRemotePort"].Value = "";
                 }
 
-                // Only modes 2, 3 and 4 fill the port column.
-                if (model.workmode == 2 || model.workmode == 3 || model.workmode == 4)
+                // Modes 2 to 5 fill the port column, the modes whose editor shows the port.
+                if (model.workmode == 2 || model.workmode == 3 || model.workmode == 4 || model.workmode == 5)
                 {
                     dgvmain.Rows[dev].Cells["colPort"].Value = model.port.ToString();
                 }
@@ -483,9 +489,10 @@ namespace JYNetConfig.View
         private void btnWrite_Click(object sender, EventArgs e)
         {
             // Stores the editor values before the write is requested. If parsing fails, nothing is
-            // stored and the write is still requested with the list as it was.
+            // stored and, after the message, no write is requested.
+            updateFailed = false;
             btnUpdate_Click(null, null);
-            if (wrparamevent != null)
+            if (!updateFailed && wrparamevent != null)
             {
                 wrparamevent("write");
             }

@@ -124,7 +124,7 @@ namespace JYNetConfig.View
                 netModel.registerinfo = txtHexRegister.Text;
                 netModel.heartinfo = txtHexHeart.Text;
                 // Convert.ToUInt16 throws on empty text, non-digits or values above 65535 (for
-                // example "70000"). The catch below then discards every edit on the screen.
+                // example "70000"). The catch below then throws to the caller.
                 netModel.hearttime = Convert.ToUInt16(txthearttime.Text);
 
                 CSocketConfigModel configModel = equipModel.SocketModel[0];
@@ -142,12 +142,10 @@ namespace JYNetConfig.View
                 configModel1.conntime = Convert.ToUInt16(txtConntime2.Text);
                 return equipModel;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new FormatException("快速配置：" + ex.Message, ex);
             }
-            // Reached only when a copy or a conversion above throws. The caller then gets a fresh
-            // default model rather than the screen's values.
-            return new CEquipModel();
         }
 
         /// <summary>

@@ -81,9 +81,10 @@ namespace JYNetConfig.View
                 model.wifipassword = txtwifipassword.Text;
                 return model;
             }
-            catch (Exception)
-            { }
-            return new CWifiModel();
+            catch (Exception ex)
+            {
+                throw new FormatException("WiFi配置：" + ex.Message, ex);
+            }
         }
 
         #region 上下行
